@@ -1,0 +1,58 @@
+using System.Runtime.CompilerServices;
+
+using System;
+using UnityEngine;
+
+public class sfxCreator : MonoBehaviour
+{
+	public Transform _sfxBoom;
+
+	public Transform _sfxBoomLoud;
+
+	public Transform _sfxHit;
+
+	[NonSerializedAttribute()]
+	public static bool _boomOn;
+
+	[NonSerializedAttribute()]
+	public static bool _boomLoudOn;
+
+	[NonSerializedAttribute]
+	public static bool _hitOn;
+
+	/// <summary>
+	/// These statics are flags that other scripts set. Update plays a sound and clears the flag, so
+	/// each request plays once.
+	/// </summary>
+	static sfxCreator()
+	{
+		_boomOn = false;
+		_boomLoudOn = false;
+		_hitOn = false;
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool ho = true;
+		if (_boomOn == ho)
+		{
+			// A normal boom request also creates the loud boom prefab.
+			UnityEngine.Object.Instantiate(_sfxBoomLoud, new Vector3(0, 0, 0), Quaternion.identity);
+			_boomOn = false;
+		}
+		if (_boomLoudOn == ho)
+		{
+			UnityEngine.Object.Instantiate(_sfxBoomLoud, new Vector3(0, 0, 0), Quaternion.identity);
+			_boomLoudOn = false;
+		}
+		if (_hitOn == ho)
+		{
+			UnityEngine.Object.Instantiate(_sfxHit, new Vector3(0, 0, 0), Quaternion.identity);
+			_hitOn = false;
+		}
+	}
+}
