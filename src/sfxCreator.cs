@@ -40,8 +40,8 @@ public class sfxCreator : MonoBehaviour
 		bool ho = true;
 		if (_boomOn == ho)
 		{
-			// A normal boom request also creates the loud boom prefab.
-			UnityEngine.Object.Instantiate(_sfxBoomLoud, new Vector3(0, 0, 0), Quaternion.identity);
+			// A normal boom request creates the boom prefab.
+			UnityEngine.Object.Instantiate(_sfxBoom, new Vector3(0, 0, 0), Quaternion.identity);
 			_boomOn = false;
 		}
 		if (_boomLoudOn == ho)
