@@ -145,6 +145,7 @@ public class JobTests {
 			Game.Frames(1);
 		}
 		Assert.Equal(100, ship._hitPoints);
+		Assert.Empty(Game.Tagged("alienlaser"));
 		Assert.Equal(0.55f, GameObject.Find("ship").GetComponent<Renderer>().material.color.a, 3);
 		Assert.Equal("scenegame", SceneManager.current);
 		Game.Spawn(Game.AlienLaser, Game.ShipAt);
