@@ -13,12 +13,11 @@ public static class Scenes {
 	static void GameMenu() {
 		new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
 		new GameObject("Play").AddComponent<main>();
-		// misslesFired loads its saved count only while gamesPlayed.firstTime holds, so it starts first.
+		Label("games played").gameObject.AddComponent<gamesPlayed>();
 		Label("missiles fired").gameObject.AddComponent<misslesFired>();
 		Label("aliens vanquished").gameObject.AddComponent<aliensVanquished>();
 		Text highScore = Label("high score");
 		highScore.gameObject.AddComponent<highScoreCount>().highScore = highScore;
-		Label("games played").gameObject.AddComponent<gamesPlayed>();
 	}
 
 	static void SceneGame() {

@@ -5,14 +5,15 @@ using UnityEngine.UI;
 public class aliensVanquished1 : MonoBehaviour {
 static public int aliensKilled;
     public Text alienKilledText;
+public static bool firstTime = true;
 
 	// Use this for initialization
 	void Start () {
         alienKilledText = GetComponent<Text>();
         alienKilledText.text = PlayerPrefs.GetInt("alienKilledText", 0).ToString();
-        // Loads from storage only while gamesPlayed.firstTime is still true, so it depends on the
-        // order in which scripts start.
-        if(gamesPlayed.firstTime)aliensKilled = int.Parse(alienKilledText.text);
+        // Loads from storage only on the first scene load; later loads keep the in-memory count.
+        if(firstTime)aliensKilled = int.Parse(alienKilledText.text);
+         firstTime = false;
 	
 	}
 	

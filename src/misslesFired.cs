@@ -11,16 +11,20 @@ public class misslesFired : MonoBehaviour
 
 	public Text missleFiredText;
 
+	[NonSerializedAttribute]
+	public static bool firstTime = true;
+
 	public virtual void Start()
 	{
 		missleFiredText = GetComponent(typeof(Text)) as Text;
 		missleFiredText.text = PlayerPrefs.GetInt("missleFiredText", 0).ToString();
 		// The stored count is loaded into the static only on the first game. Later scenes keep the
 		// in-memory value.
-		if (gamesPlayed.firstTime)
+		if (firstTime)
 		{
 			missleFired = UnityBuiltins.parseInt(missleFiredText.text);
 		}
+		firstTime = false;
 	}
 
 	public virtual void Update()
