@@ -124,8 +124,11 @@ public class ship : MonoBehaviour
 				sfxCreator._hitOn = true;
 				GetComponent<Collider2D>().enabled = false;
 				_shipHit = true;
-				// Hit points are reset now because they are static and carry into the next scene.
+				// Hit points, the aliens' shared pool and the boss battle are reset now because they
+				// are static and carry into the next scene.
 				_hitPoints = 1000;
+				alien._alienHitPoint = 500;
+				alienCreator._bossBattle = false;
 				explodeParticle._startX = transform.position.x;
 				explodeParticle._startY = transform.position.y;
 				explodeParticle._rangeX = 0.2f;

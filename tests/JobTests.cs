@@ -148,9 +148,11 @@ public class JobTests {
 		Assert.Empty(Game.Tagged("alienlaser"));
 		Assert.Equal(0.55f, GameObject.Find("ship").GetComponent<Renderer>().material.color.a, 3);
 		Assert.Equal("scenegame", SceneManager.current);
+		// A game that ends in a boss battle leaves the next one with no battle and a fresh alien pool.
+		Game.Part<alienCreator>("alien creator").spawnBoss();
 		Game.Spawn(Game.AlienLaser, Game.ShipAt);
 		Game.Frames(1);
-		Assert.Equal(1000, ship._hitPoints);
+		Assert.Equal((1000, 500, false), (ship._hitPoints, alien._alienHitPoint, alienCreator._bossBattle));
 		Assert.Equal("gameMenu", SceneManager.current);
 	}
 
