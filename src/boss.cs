@@ -69,6 +69,7 @@ public class boss : MonoBehaviour {
 		//destroys object off screen
 		if(transform.position.y<=main._screenBottom-2 || !(transform.position.y<main._screenTop+2)){
 			Destroy(gameObject,0.01f);		
+			alienCreator._bossBattle=false;
 		}
 
 		//backs away from ship

@@ -116,7 +116,8 @@ public class JobTests {
 	public void J07_TheBossPausesWavesAndFallsOnTheTenthHit() {
 		Game.Open("scenegame");
 		Game.NoRocks();
-		Game.Part<alienCreator>("alien creator")._bossSpawnTime = 5;
+		alienCreator creator = Game.Part<alienCreator>("alien creator");
+		creator._bossSpawnTime = 5;
 		Game.Frames(11);
 		GameObject boss = Assert.Single(Game.Tagged("boss"));
 		Assert.True(alienCreator._bossBattle);
@@ -131,6 +132,13 @@ public class JobTests {
 		Assert.Equal(1000, main._score);
 		Assert.Equal(kills + 10, aliensVanquished.aliensKilled);
 		Assert.DoesNotContain(boss, Runtime.objects);
+		Assert.False(alienCreator._bossBattle);
+		// A boss that drifts off the screen ends the battle too.
+		creator._bossSpawnTime = float.MaxValue;
+		creator.spawnBoss();
+		Assert.Single(Game.Tagged("boss")).transform.position = new Vector3(0, main._screenTop + 2, 0);
+		Game.Frames(2);
+		Assert.Empty(Game.Tagged("boss"));
 		Assert.False(alienCreator._bossBattle);
 	}
 
