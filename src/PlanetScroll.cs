@@ -22,7 +22,7 @@ public class PlanetScroll : MonoBehaviour
 		float newY = transform.position.y - scrollSpeed;
 		transform.position = new Vector3(transform.position.x, newY, transform.position.z);
 		// Past y = -50 the planet wraps back to y = 18.
-		if (((Vector2)transform.position).y < -50)
+		if (transform.position.y < -50)
 		{
 			int startPos = 18;
 			transform.position = new Vector3(transform.position.x, startPos, transform.position.z);

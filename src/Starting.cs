@@ -25,6 +25,6 @@ public class Starting : MonoBehaviour
 	public virtual void Main()
 	{
 		// Main is not one of Unity's message methods, so Unity does not call it on its own.
-		txt = GetComponent(typeof(Text)) as Text;
+		txt = GetComponent<Text>();
 	}
 }

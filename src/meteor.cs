@@ -73,7 +73,7 @@ public class meteor : MonoBehaviour
 	{
 		// Only a ship contact destroys the meteor. A laser hit gives only the particle burst
 		// below.
-		if (((Component)other).gameObject.tag == "ship")
+		if (other.gameObject.tag == "ship")
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}

@@ -16,7 +16,7 @@ public class misslesFired : MonoBehaviour
 
 	public virtual void Start()
 	{
-		missleFiredText = GetComponent(typeof(Text)) as Text;
+		missleFiredText = GetComponent<Text>();
 		missleFiredText.text = PlayerPrefs.GetInt("missleFiredText", 0).ToString();
 		// The stored count is loaded into the static only on the first game. Later scenes keep the
 		// in-memory value.

@@ -121,7 +121,7 @@ public class rock : MonoBehaviour
 		// The position is kept before any destroy, to place the fragments.
 		float rockX = transform.position.x;
 		float rockY = transform.position.y;
-		if (((Component)other).gameObject.tag == "ship")
+		if (other.gameObject.tag == "ship")
 		{
 			UnityEngine.Object.Destroy(gameObject);
 		}
@@ -134,7 +134,7 @@ public class rock : MonoBehaviour
 		explodeCreator._on = true;
 		// _rockHit makes a rock score and split only once, even if several lasers touch it before
 		// it is removed.
-		if (((Component)other).gameObject.tag == "laser" && !_rockHit)
+		if (other.gameObject.tag == "laser" && !_rockHit)
 		{
 			_rockHit = true;
 			sfxCreator._boomOn = true;

@@ -95,9 +95,9 @@ public class ship : MonoBehaviour
 	public virtual void OnTriggerEnter2D(Collider2D other)
 	{
 		// Rocks, aliens, alien lasers and the boss all damage the ship.
-		if (((Component)other).gameObject.tag == "rock" || ((Component)other).gameObject.tag == "alien" || ((Component)other).gameObject.tag == "alienlaser" || ((Component)other).gameObject.tag == "boss")
+		if (other.gameObject.tag == "rock" || other.gameObject.tag == "alien" || other.gameObject.tag == "alienlaser" || other.gameObject.tag == "boss")
 		{
-			if (((Component)other).gameObject.tag == "boss")
+			if (other.gameObject.tag == "boss")
 			{
 				print("bossHit");
 				// A boss hit takes 500 hit points and 0.25 alpha. Other hits take 100 hit points

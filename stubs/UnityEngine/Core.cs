@@ -59,7 +59,6 @@ namespace UnityEngine {
 
 		public Transform transform { get { return gameObject.transform; } }
 
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 
