@@ -52,7 +52,6 @@ GameObject _ship;
 	// Update is called once per frame
 	void Update () {
         if(Time.timeScale==0)return;
-		bool t=true;		 
 		float x = transform.position.x;
 		float y = transform.position.y;
 		
@@ -85,7 +84,7 @@ GameObject _ship;
           _swerveDelay++;
 
    // _swerveDelay counts frames, so a swerve happens every 15th frame while _swerves is set.
-   if(_swerves==t)if(_swerveDelay==15){ 
+   if(_swerves)if(_swerveDelay==15){ 
       _swerveDelay = 0;
          if(x<=_ship.transform.position.x)_forceX = _swerveForce;
 	     // When x equals the ship's x, the first branch wins and the push is to the right.
@@ -98,7 +97,7 @@ GameObject _ship;
 
       // Every 50 frames a reloading alien may shoot again; without _shotReloads it fires once per
       // life.
-      if(_shotReloadCount==50 && _shotReloads==t){
+      if(_shotReloadCount==50 && _shotReloads){
 		   _shotReloadCount=0; 
 		   _tookShot = false;
       } 
@@ -106,7 +105,7 @@ GameObject _ship;
      // Random.Range with int arguments excludes the max, so the chance of a shot is
      // 2/_shotVariability per frame; a _shotVariability of 2 or less fires on every frame in
      // range.
-     if(_shoots==t && !_tookShot)if(transform.position.x<=_ship.transform.position.x+.75f)if(transform.position.x>=_ship.transform.position.x-.75f)if(Random.Range(0,_shotVariability)<=1){
+     if(_shoots && !_tookShot)if(transform.position.x<=_ship.transform.position.x+.75f)if(transform.position.x>=_ship.transform.position.x-.75f)if(Random.Range(0,_shotVariability)<=1){
 	   _tookShot = true;
 		Instantiate(_alienLaser, new Vector3(transform.position.x,transform.position.y, 0), Quaternion.identity);
       } 		

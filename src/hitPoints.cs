@@ -10,10 +10,9 @@ public Text txt;
 	
 	// Update is called once per frame
 	void Update () {
-	 Text textureToUse;
-         textureToUse = GetComponent<Text>();
+	 Text hitPointsText = GetComponent<Text>();
          // Reads ship._hitPoints every frame, so the display updates without a callback.
-         textureToUse.text ="HP:"+ship._hitPoints;
+         hitPointsText.text ="HP:"+ship._hitPoints;
 	}
 	void Main(){
    txt = GetComponent<Text>();	

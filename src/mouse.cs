@@ -41,10 +41,9 @@ public class mouse : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		bool ho = true;
 		// After a reset is requested, the next click restores full hit points and leaves for the
 		// menu.
-		if (_resetGame == ho )
+		if (_resetGame)
 		{
 			ship._hitPoints = 1000;
 			SceneManager.LoadScene("gamemenu");

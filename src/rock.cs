@@ -36,9 +36,8 @@ public class rock : MonoBehaviour
 	{
 		// One shade is used for r, g and b, so the rock stays grey between 0.5 and 1.
 		float newColour = UnityEngine.Random.Range(1f, 0.5f);
-		float nc = newColour;
 		Color r = GetComponent<Renderer>().material.color;
-		r.r = nc;
+		r.r = newColour;
 		GetComponent<Renderer>().material.color = r;
 		Color g = GetComponent<Renderer>().material.color;
 		g.g = newColour;

@@ -15,8 +15,7 @@ public class scoreText : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Text txt = null;
-		txt = GetComponent<Text>();
+		Text txt = GetComponent<Text>();
 		// A zero score always shows as "0".
 		if (main._score == 0)
 		{

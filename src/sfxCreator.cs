@@ -37,19 +37,18 @@ public class sfxCreator : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool ho = true;
-		if (_boomOn == ho)
+		if (_boomOn)
 		{
 			// A normal boom request creates the boom prefab.
 			UnityEngine.Object.Instantiate(_sfxBoom, new Vector3(0, 0, 0), Quaternion.identity);
 			_boomOn = false;
 		}
-		if (_boomLoudOn == ho)
+		if (_boomLoudOn)
 		{
 			UnityEngine.Object.Instantiate(_sfxBoomLoud, new Vector3(0, 0, 0), Quaternion.identity);
 			_boomLoudOn = false;
 		}
-		if (_hitOn == ho)
+		if (_hitOn)
 		{
 			UnityEngine.Object.Instantiate(_sfxHit, new Vector3(0, 0, 0), Quaternion.identity);
 			_hitOn = false;
