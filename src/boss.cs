@@ -63,8 +63,8 @@ public class boss : MonoBehaviour {
 
 
 
-		float temporaryStorageX = transform.position.x;
-		float temporaryStorageY = transform.position.y;
+		float x = transform.position.x;
+		float y = transform.position.y;
 		
 		//destroys object off screen
 		if(transform.position.y<=main._screenBottom-2 || !(transform.position.y<main._screenTop+2)){
@@ -73,10 +73,10 @@ public class boss : MonoBehaviour {
 		}
 
 		//backs away from ship
-		if(_backsAwayFromShip && !(temporaryStorageY>-1)){
+		if(_backsAwayFromShip && !(y>-1)){
 			GetComponent<Rigidbody2D>().AddForce(new Vector2(0,2));
 		}
-		if(_backsAwayFromShip && !(temporaryStorageY<5)){
+		if(_backsAwayFromShip && !(y<5)){
 			GetComponent<Rigidbody2D>().AddForce(new Vector2(0,-2));
 		}
 
@@ -84,11 +84,11 @@ public class boss : MonoBehaviour {
 
 		if(_chasesShip){
 		// When x equals the ship's x, both pushes apply and cancel out.
-		if(!(temporaryStorageX>_ship.transform.position.x)){
+		if(!(x>_ship.transform.position.x)){
 			GetComponent<Rigidbody2D>().AddForce(new Vector2(_chaseForce,0));
 		}
 
-		if(!(temporaryStorageX<_ship.transform.position.x)){
+		if(!(x<_ship.transform.position.x)){
 			GetComponent<Rigidbody2D>().AddForce(new Vector2(-_chaseForce,0));
 		}
 		}

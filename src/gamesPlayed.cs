@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 public class gamesPlayed : MonoBehaviour {
-	static public int c;
+	static public int count;
     public Text gamesPlayedText;
 public static bool firstTime = true;
 	// Use this for initialization
@@ -11,16 +11,16 @@ public static bool firstTime = true;
         gamesPlayedText.text = PlayerPrefs.GetInt("gamesPlayedText", 0).ToString();
         // The saved count loads only once per run, because firstTime is static and cleared right
         // after.
-        if(firstTime)c = int.Parse(gamesPlayedText.text);
+        if(firstTime)count = int.Parse(gamesPlayedText.text);
         firstTime = false;
 	
 	}
 	
 	// Update is called once per frame
 	void Update () {
-	 // Saved every frame, so any change to c persists at once.
-	 PlayerPrefs.SetInt("gamesPlayedText", c);
-        gamesPlayedText.text = c.ToString();
+	 // Saved every frame, so any change to count persists at once.
+	 PlayerPrefs.SetInt("gamesPlayedText", count);
+        gamesPlayedText.text = count.ToString();
 	}
 
 }

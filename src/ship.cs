@@ -35,7 +35,7 @@ public class ship : MonoBehaviour
 		GetComponent<Collider2D>().enabled = true;
 		audioArray = GetComponents(typeof(AudioSource));
 		// Each ship Start counts as one game played.
-		gamesPlayed.c++;
+		gamesPlayed.count++;
 	}
 
 	public bool _fireWhileMoving;
@@ -113,9 +113,9 @@ public class ship : MonoBehaviour
 			{
 				print("alienHit");
 				_hitPoints = _hitPoints - 100;
-				float newColourAlpha1 = GetComponent<Renderer>().material.color.a - 0.05f;
+				float newColourAlpha = GetComponent<Renderer>().material.color.a - 0.05f;
 				Color hitColour = GetComponent<Renderer>().material.color;
-				hitColour.a = newColourAlpha1;
+				hitColour.a = newColourAlpha;
 				GetComponent<Renderer>().material.color = hitColour;
 				sfxCreator._hitOn = true;
 			}

@@ -238,7 +238,7 @@ public class JobTests {
 
 	// A new run of the program: its statics as at start, its statistics read from the file.
 	static void Restart() {
-		misslesFired.missleFired = aliensVanquished.aliensKilled = gamesPlayed.c = 0;
+		misslesFired.missleFired = aliensVanquished.aliensKilled = gamesPlayed.count = 0;
 		gamesPlayed.firstTime = aliensVanquished.firstTime = misslesFired.firstTime = true;
 	}
 
