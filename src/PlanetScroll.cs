@@ -1,5 +1,3 @@
-using UnityScript.Lang;
-
 using UnityEngine;
 
 public class PlanetScroll : MonoBehaviour

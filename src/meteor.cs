@@ -1,5 +1,3 @@
-using UnityScript.Lang;
-
 using System;
 using UnityEngine;
 

@@ -1,6 +1,3 @@
-using UnityScript.Lang;
-using System.Runtime.CompilerServices;
-
 using System;
 using UnityEngine;
 

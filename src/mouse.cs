@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
