@@ -14,16 +14,11 @@ static class Game {
 		Console.SetError(TextWriter.Null);
 	}
 
-	// Loads a scene and runs its first frame. The scripts' statics carry over between scenes, so
-	// those that a test relies on are set to a known start; a new statistics file unless kept.
+	// Loads a scene and runs its first frame; a new statistics file unless kept.
 	public static void Open(string scene, bool keepStatistics = false) {
 		if (!keepStatistics) PlayerPrefs.path = Path.GetTempFileName();
 		PlayerPrefs.Load();
-		Application.quitting = alienCreator._bossBattle = mouse._mouseFire = false;
-		alien._alienHitPoint = 500;
-		ship._hitPoints = 1000;
-		mouse._x = 0;
-		mouse._y = -3;
+		Reset();
 		SceneManager.LoadScene(scene);
 		Runtime.LoadPendingScene();
 		Runtime.Frame();
@@ -32,13 +27,24 @@ static class Game {
 	// Runs the program itself on typed commands and returns what it prints.
 	public static string Run(string input) {
 		PlayerPrefs.path = Path.GetTempFileName();
-		Application.quitting = false;
+		Reset();
 		TextWriter output = new StringWriter(), console = Console.Out;
 		Console.SetIn(new StringReader(input));
 		Console.SetOut(output);
 		Program.Main();
 		Console.SetOut(console);
 		return output.ToString();
+	}
+
+	// The scripts' statics carry over between scenes and runs, so those that a test relies on are
+	// set to a known start, and frames count from 0 as in a new run.
+	static void Reset() {
+		Application.quitting = alienCreator._bossBattle = mouse._mouseFire = false;
+		alien._alienHitPoint = 500;
+		ship._hitPoints = 1000;
+		mouse._x = 0;
+		mouse._y = -3;
+		Time.frameCount = 0;
 	}
 
 	public static void Frames(int n) {
