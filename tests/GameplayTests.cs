@@ -5,10 +5,10 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// One test a job of shared/jobs.md.
-public class JobTests {
+// One test for each thing the game does.
+public class GameplayTests {
 	[Fact]
-	public void J01_TheProgramOpensOnTheMenuAndPlayLoadsTheGame() {
+	public void TheProgramOpensOnTheMenuAndPlayLoadsTheGame() {
 		string output = Game.Run("wait 1\nshow\nplay\nwait 2\nshow\n");
 		Assert.StartsWith("gameMenu frame 1", output);
 		Assert.Contains("games played: ", output);
@@ -18,7 +18,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J02_ThePointerSteersTheShipInsideTheScreenOnly() {
+	public void ThePointerSteersTheShipInsideTheScreenOnly() {
 		Game.Open("scenegame");
 		Runtime.Press(600, 300);
 		Game.Frames(1);
@@ -36,7 +36,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J03_AReleaseOrEveryFifteenthDragFrameFiresFourLasers() {
+	public void AReleaseOrEveryFifteenthDragFrameFiresFourLasers() {
 		Game.Open("scenegame");
 		int fired = misslesFired.missleFired;
 		Runtime.Press(400, 120);
@@ -54,7 +54,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J04_RocksFallScoreSplitAndLeave() {
+	public void RocksFallScoreSplitAndLeave() {
 		Game.Open("scenegame");
 		alienCreator._bossBattle = true;
 		Game.Part<rockCreator>("rock creator")._newLevelCycle = 1;
@@ -78,7 +78,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J05_MeteorsFallAndBreakOnTheShip() {
+	public void MeteorsFallAndBreakOnTheShip() {
 		Game.Open("scenegame");
 		Game.Frames(81);
 		GameObject meteor = Assert.Single(Game.Named("meteor"));
@@ -91,7 +91,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J06_AlienWavesScoreAndShootTheShip() {
+	public void AlienWavesScoreAndShootTheShip() {
 		Game.Open("scenegame");
 		Game.NoRocks();
 		alienCreator creator = Game.Part<alienCreator>("alien creator");
@@ -113,7 +113,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J07_TheBossPausesWavesAndFallsOnTheTenthHit() {
+	public void TheBossPausesWavesAndFallsOnTheTenthHit() {
 		Game.Open("scenegame");
 		Game.NoRocks();
 		alienCreator creator = Game.Part<alienCreator>("alien creator");
@@ -143,7 +143,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J08_HitsFadeTheShipAndBelowOneHitPointTheGameEnds() {
+	public void HitsFadeTheShipAndBelowOneHitPointTheGameEnds() {
 		Game.Open("scenegame");
 		Game.Spawn(Game.Part<alienCreator>("alien creator")._boss, Game.ShipAt).GetComponent<boss>()._shoots = false;
 		Game.Frames(1);
@@ -165,7 +165,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J09_ABurstEmitsFadingParticlesInItsColourAtTheHit() {
+	public void ABurstEmitsFadingParticlesInItsColourAtTheHit() {
 		Game.Open("scenegame");
 		explodeParticle._startX = 1;
 		explodeParticle._startY = 2;
@@ -189,7 +189,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J10_EachSoundRequestMakesItsOwnSoundObjectOnce() {
+	public void EachSoundRequestMakesItsOwnSoundObjectOnce() {
 		Game.Open("scenegame");
 		sfxCreator._boomOn = sfxCreator._hitOn = true;
 		Game.Frames(1);
@@ -202,7 +202,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J11_TheHudShowsScoreHitPointsTitleAndHighScore() {
+	public void TheHudShowsScoreHitPointsTitleAndHighScore() {
 		Game.Open("scenegame");
 		Game.Frames(1);
 		Assert.Equal(("0", "HP:1000", "0"), (Game.Text("score"), Game.Text("hit points"), Game.Text("high score")));
@@ -215,7 +215,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J12_StatisticsAreSavedAndShownAfterARestart() {
+	public void StatisticsAreSavedAndShownAfterARestart() {
 		Restart();
 		Game.Open("gameMenu");
 		Game.Part<main>("Play").LoadGameScene();
@@ -243,7 +243,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J13_TheBackgroundScrollsFasterAndWraps() {
+	public void TheBackgroundScrollsFasterAndWraps() {
 		Game.Open("scenegame");
 		Transform map = GameObject.Find("map").transform, planet = GameObject.Find("planet").transform;
 		Assert.True(map.position.y < -1);
@@ -258,7 +258,7 @@ public class JobTests {
 	}
 
 	[Fact]
-	public void J14_EscapeSavesTheStatisticsAndQuits() {
+	public void EscapeSavesTheStatisticsAndQuits() {
 		string output = Game.Run("key Escape\nwait 3\nshow\n");
 		Assert.Equal("", output);
 		Assert.Contains("gamesPlayedText=", File.ReadAllText(PlayerPrefs.path));
