@@ -25,13 +25,11 @@ public class ship : MonoBehaviour
 	public virtual void Start()
 	{
 		_shipHit = false;
-		Component[] audioArray;
 		int alpha = 1;
 		Color startColour = GetComponent<Renderer>().material.color;
 		startColour.a = alpha;
 		GetComponent<Renderer>().material.color = startColour;
 		GetComponent<Collider2D>().enabled = true;
-		audioArray = GetComponents(typeof(AudioSource));
 		// Each ship Start counts as one game played.
 		gamesPlayed.count++;
 	}
